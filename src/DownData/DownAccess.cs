@@ -4,7 +4,6 @@ using pos.ClientTransfer.TDefDescribWS;
 using pos.ClientTransfer.TDefEmpWS;
 using pos.ClientTransfer.TDefPayWayWS;
 using pos.ClientTransfer.TDefPosDisWS;
-using pos.ClientTransfer.TAccStockWS;
 using pos.ClientTransfer.TSysTransWS;
 using System;
 

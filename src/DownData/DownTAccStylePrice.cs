@@ -76,7 +76,7 @@ namespace pos.ClientTransfer.DownData
             foreach (System.Data.DataRow row in delData.Tables["tc_styleprice"].Rows)
                 if (row.RowState != System.Data.DataRowState.Deleted)
                     row.Delete();                
-            _cliStylePrice.DelelteDataByDataSet(delData);
+            _cliStylePrice.DeleteDataByDataSet(delData);
             System.Data.DataSet cliData = CopyStylePriceData2(serTable);
             _cliStylePrice.InsertDataByDataSet(cliData);
             return true;

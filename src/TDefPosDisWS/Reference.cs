@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 namespace pos.ClientTransfer.TDefPosDisWS {
+    using System.Data;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,0 +1,11 @@
+namespace pos.ClientTransfer.TAccStylePriceWS {
+    
+    
+    /// <summary>
+    /// The DataSet the service answers with. Its tables and columns are read from the schema
+    /// that comes with each reply.
+    /// </summary>
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TAccStylePriceData : System.Data.DataSet {
+    }
+}
