@@ -1,5 +1,8 @@
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using pos.ClientTransfer.DownData;
 using Xunit;
 
@@ -95,12 +98,25 @@ namespace pos.ClientTransfer.Tests
         }
 
         [Fact]
-        public void Staff_DiscountScaledBy1000_EmptyDiscountIsZero()
+        public void Staff_DiscountScaledBy1000_EmptyDiscountIsZero_UnreadableDiscountKeepsLocalStaff()
         {
-            new HeadOfficeData(0, 9).Row("TDefEmp", 1, "EmpId", "E1", "PosDis", "0.85").Row("TDefEmp", 2, "EmpId", "E2").Write();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                new HeadOfficeData(0, 9).Row("TDefEmp", 1, "EmpId", "E1", "PosDis", "0.85").Row("TDefEmp", 2, "EmpId", "E2").Write();
+                Assert.True(DownloadJobsTests.Down(false, "GetTDefEmp"));
+                Assert.Equal("E1=850 E2=0", HeadOfficeFixture.Local("tc_stuff", "emp_id", "posdis"));
 
-            Assert.True(DownloadJobsTests.Down(false, "GetTDefEmp"));
-            Assert.Equal("E1=850 E2=0", HeadOfficeFixture.Local("tc_stuff", "emp_id", "posdis"));
+                new HeadOfficeData(0, 9).Row("TDefEmp", 1, "EmpId", "E1", "PosDis", "none").Write();
+                Assert.Throws<TargetInvocationException>(() => DownloadJobsTests.Down(false, "GetTDefEmp"));
+                Assert.Throws<TargetInvocationException>(() => DownloadJobsTests.Down(true, "GetTDefEmp"));
+                Assert.Equal("E1=850 E2=0", HeadOfficeFixture.Local("tc_stuff", "emp_id", "posdis"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace pos.ClientTransfer.DownData
 
 		/// <summary>
 		/// Full reload of staff for this store. The fresh proxy gets an infinite timeout. Local
-		/// staff are deleted only once the server returned a TDefEmp table.
+		/// staff are deleted only once the server returned a TDefEmp table and its rows converted.
 		/// </summary>
 		public override bool GetTDefEmp()
 		{
@@ -40,16 +40,17 @@ namespace pos.ClientTransfer.DownData
 			}
 			if(data==null || data.Tables["TDefEmp"]==null)
 				return false;
+            System.Data.DataSet cliData = CopyEmpData2(data);
 			if(! _cliStuff.DeleteAll())
 				return false;
-            System.Data.DataSet cliData = CopyEmpData2(data);
             _cliStuff.InsertDataByDataSet(cliData);
 			return true;
 		}
 
         /// <summary>
-        /// Changes only. Local staff whose emp_id appears in the changes are removed, then every
-        /// changed row is inserted, so an edited employee is replaced and a new one is added.
+        /// Changes only. Once the changes are converted, local staff whose emp_id appears in them
+        /// are removed, then every changed row is inserted, so an edited employee is replaced and
+        /// a new one is added.
         /// </summary>
         public bool GetTDefEmpIncre()
         {
@@ -61,6 +62,7 @@ namespace pos.ClientTransfer.DownData
             catch { serData = null; }
             if (serData == null || serData.Tables["TDefEmp"] == null)
                 return false;
+            System.Data.DataSet cliData = CopyEmpData2(serData);
             System.Data.DataSet tmpData = _cliStuff.GetDataAll();
             if (tmpData == null || tmpData.Tables["tc_stuff"] == null)
                 return false;
@@ -74,7 +76,6 @@ namespace pos.ClientTransfer.DownData
                 if (row.RowState != System.Data.DataRowState.Deleted)
                     row.Delete();
             _cliStuff.DeleteDataByDataSet(delData);
-            System.Data.DataSet cliData = CopyEmpData2(serData);
             _cliStuff.InsertDataByDataSet(cliData);
             return true;
         }
@@ -137,10 +138,10 @@ namespace pos.ClientTransfer.DownData
                     insertRow["id_no"] = row["IdNo"];
                     insertRow["phone"] = row["Phone"];
                     // The server discount is scaled by 1000, so "0.85" becomes 850. A DBNull gives
-                    // an empty string and so 0. A non-numeric value throws FormatException, and
-                    // parsing follows the current culture's decimal separator.
+                    // an empty string and so 0. Text is read with the invariant decimal point, and a
+                    // non-numeric value throws FormatException before any local staff are removed.
                     if (row["PosDis"] != null && (row["PosDis"].ToString().Length > 0))
-                        insertRow["posdis"] = 1000*double.Parse(row["PosDis"].ToString());
+                        insertRow["posdis"] = 1000*System.Convert.ToDouble(row["PosDis"], System.Globalization.CultureInfo.InvariantCulture);
                     else
                         insertRow["posdis"] = 0;
                     insertRow["post"] = row["Post"];
