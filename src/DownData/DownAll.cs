@@ -85,8 +85,8 @@ namespace pos.ClientTransfer.DownData
 		}
         public override bool GetTDefPosDisNew()
         {
-            DownTDefPosDisNew DownTDefPosDis = new DownTDefPosDisNew(_store);
-            return DownTDefPosDis.GetTDefPosDis();
+            DownTDefPosDisNew downPosDisNew = new DownTDefPosDisNew(_store);
+            return downPosDisNew.GetTDefPosDis();
         }
 
 		public override  bool GetTDefEmp()

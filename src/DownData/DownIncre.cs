@@ -99,8 +99,8 @@ namespace pos.ClientTransfer.DownData
 		}
         public override bool GetTDefPosDisNew()
         {
-            DownTDefPosDisNew DownTDefPosDis = new DownTDefPosDisNew(_store);
-            return DownTDefPosDis.GetTDefPosDisIncre();
+            DownTDefPosDisNew downPosDisNew = new DownTDefPosDisNew(_store);
+            return downPosDisNew.GetTDefPosDisIncre();
         }
 		public override bool GetTDefEmp()
 		{
