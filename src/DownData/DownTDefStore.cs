@@ -156,7 +156,6 @@ namespace pos.ClientTransfer.DownData
                     newdr["sflag"] = dr["StoreFlag"];
                     newdr["st_address"] = dr["Address"];
                     newdr["tel"] = dr["Phone"];
-                    newdr["link_man"] = dr["LinkMan"];
                     newdr["abolished"] = 0;
                     tbStore.Rows.Add(newdr);
                 }
@@ -177,8 +176,6 @@ namespace pos.ClientTransfer.DownData
                     newdr["st_name"] = dr["StoreName"];
                     newdr["dist_prop"] = dr["StoreType"];
                     newdr["fax"] = dr["Fax"];
-                    // link_man is assigned twice from the same column, and the second assignment
-                    // repeats the first.
                     newdr["link_man"] = dr["LinkMan"];
                     newdr["lockcash"] = dr["LockCash"];
                     newdr["buyer_id"] = dr["BuyerId"];
@@ -186,7 +183,6 @@ namespace pos.ClientTransfer.DownData
                     newdr["sflag"] = dr["StoreFlag"];
                     newdr["st_address"] = dr["Address"];
                     newdr["tel"] = dr["Phone"];
-                    newdr["link_man"] = dr["LinkMan"];
                     newdr["abolished"] = 0;
                     tbStore.Rows.Add(newdr);
                 }
