@@ -95,8 +95,8 @@ namespace pos.ClientTransfer.DownData
 			}
 
 			//获取客户服务台中表单数据
-			DataSet pos_cust = _cliVip.GetDataAll();
-			if (pos_cust == null || pos_cust.Tables["tc_vip"] == null)
+			DataSet pos_vip = _cliVip.GetDataAll();
+			if (pos_vip == null || pos_vip.Tables["tc_vip"] == null)
 			{
 				return false;
 			}
@@ -104,7 +104,7 @@ namespace pos.ClientTransfer.DownData
 			// Deletions are gathered and finish before any insert, so a replaced type never exists
 			// twice.
 			DataSet deldata = new tc_vipData();
-			foreach (DataRow row in pos_cust.Tables["tc_vip"].Rows)
+			foreach (DataRow row in pos_vip.Tables["tc_vip"].Rows)
 			{
 				if (row.RowState != DataRowState.Deleted && IsRowInData(row, serdata))
 				{
